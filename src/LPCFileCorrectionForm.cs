@@ -156,7 +156,7 @@ namespace LPCFileCorrectionUtility
             string inputName = txtLpcInputFilePath.Text;
             string newName = inputName.Replace(".LPC", "");
 
-            newName = inputName.Replace(".lpc", "_ORG.lpc");
+            newName = newName.Replace(".lpc", "") + "_ORG.lpc";
 
             RenameTextFile(inputName, newName);
 

@@ -178,6 +178,19 @@ public class LPCFileCorrectionFormTests : IDisposable
     }
 
     [Fact]
+    public void GenerateKeepsAnUpperCaseInputAsOrg()
+    {
+        string original = "1,a,b,c,P1,d,5,e,f,g,h,i,j,k\nx\r\n";
+        string input = Write("B.LPC", original);
+        Raise("OnDragDrop", input);
+
+        Assert.Contains(Shown(Path.Combine(dir, "B.lpc")), Generate());
+        Assert.Equal(original, File.ReadAllText(Path.Combine(dir, "B_ORG.lpc")));
+        Assert.Equal("1,a,b,c,P1,d,5,e,f,g,h,i,j,k x" + NL, File.ReadAllText(Path.Combine(dir, "B.lpc")));
+        Assert.False(File.Exists(Path.Combine(dir, "B_Updated.lpc")));
+    }
+
+    [Fact]
     public void GenerateLeavesAGoodFileAlone()
     {
         string original = "1,a,b\r\n2,c,d\r\n";
