@@ -41,9 +41,11 @@ public class LPCFileCorrectionFormTests : IDisposable
 
     bool GenerateEnabled => Field<Button>("btnGenerateFile").Enabled;
 
-    DragEventArgs Raise(string handler, params string[] files)
+    DragEventArgs Raise(string handler, params string[] files) =>
+        Raise(handler, new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.All, DragDropEffects.None));
+
+    DragEventArgs Raise(string handler, DragEventArgs args)
     {
-        var args = new DragEventArgs(new DataObject(DataFormats.FileDrop, files), 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
         typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { args });
         return args;
     }
@@ -131,9 +133,7 @@ public class LPCFileCorrectionFormTests : IDisposable
 
         foreach (var files in new[] { new[] { "a.lpc", "b.lpc" }, new[] { "a.csv" } })
         {
-            var args = Raise("OnDragEnter", files);
-            typeof(Control).GetMethod("OnDragOver", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { args });
-            Assert.Equal(DragDropEffects.None, args.Effect);
+            Assert.Equal(DragDropEffects.None, Raise("OnDragOver", Raise("OnDragEnter", files)).Effect);
         }
     }
 
