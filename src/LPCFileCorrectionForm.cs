@@ -161,7 +161,9 @@ namespace LPCFileCorrectionUtility
             RenameTextFile(inputName, newName);
 
             inputName = txtOutputFileName.Text;
-            newName = inputName.Replace("_Updated", "");
+            // Only the "_Updated" that setOutputFileName put at the end is removed, so an input
+            // such as C:\d\A_Updated.lpc keeps its own name.
+            newName = inputName.Remove(inputName.LastIndexOf("_Updated"), "_Updated".Length);
 
             RenameTextFile(inputName, newName);
 
@@ -198,7 +200,8 @@ namespace LPCFileCorrectionUtility
 
                     for (int j = 0; j < linesInpValue.Length; j++)
                     {
-                        if (linesInpValue[j].Contains(keyValue) && linesInpValue[j].Contains(cols[1]))
+                        // A blank or short flag line, or one with an empty old value, is passed over.
+                        if (cols.Length >= 3 && cols[1].Length != 0 && linesInpValue[j].Contains(keyValue) && linesInpValue[j].Contains(cols[1]))
                         {
                             string modifiedString = linesInpValue[j].Replace(cols[1], cols[2]);
                             // A line counts as corrected only when its text really changed, for
@@ -264,7 +267,8 @@ namespace LPCFileCorrectionUtility
                     String linetxt = linesParameter[p];
                     String[] cols = linetxt.Split(',');
 
-                    if (noOfColumns == cols.Length)
+                    // A row with an empty name has no parameter to rename.
+                    if (noOfColumns == cols.Length && cols[4].Length != 0)
                     {
                         // The name is wrapped in commas so only a whole field matches. ",P1," does
                         // not match ",P10,".
@@ -283,8 +287,8 @@ namespace LPCFileCorrectionUtility
                             if (noOfColumns == cols1.Length && lines2[l].Contains(parameterName))
                             {
 
-                                // From the second row that holds the name onward, every reference
-                                // line still holding it is renamed, the first row included.
+                                // From the second row that holds the name onward, every 14-column
+                                // reference line still holding it is renamed, the first row included.
                                 if (counter > 0)
                                 {
 
@@ -295,7 +299,7 @@ namespace LPCFileCorrectionUtility
                                         String orginalLine3 = linesReference[j];
                                         String[] cols3 = linesReference[j].Split(',');
 
-                                        if (noOfColumns == cols.Length && linesReference[j].Contains(parameterName))
+                                        if (noOfColumns == cols3.Length && linesReference[j].Contains(parameterName))
                                         {
 
                                             string prgmCode = cols3[0];
@@ -303,10 +307,11 @@ namespace LPCFileCorrectionUtility
                                             if (!txtLstFCM.Contains(cols3[6]))
                                             {
 
-                                                // For example, name P1 in a row with program code 12
-                                                // becomes P1_LA#12. After this the line no longer
-                                                // holds ",P1,", so it is not given a second suffix.
-                                                string modifiedString = linesReference[j].Replace(cols3[4], cols3[4] + "_LA#" + prgmCode);
+                                                // For example, the field P1 in a row with program code
+                                                // 12 becomes P1_LA#12; another field such as P1k is kept.
+                                                // After this the line no longer holds ",P1,", so it
+                                                // is not given a second suffix.
+                                                string modifiedString = linesReference[j].Replace(parameterName, String.Concat(",", cols[4], "_LA#", prgmCode, ","));
 
                                                 linesReference[j] = modifiedString;
                                                 IsParameterNameCorrection = true;

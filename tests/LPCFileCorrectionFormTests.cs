@@ -143,13 +143,17 @@ public class LPCFileCorrectionFormTests : IDisposable
         string original =
             "12,a,b,c,d,e,f,F,g,h\r\n" +
             "1,a,b,c,P1,d,7,e,f,g,h,i,j,k\r\n" +
-            "2,a,b,c,P1,d,7,e,f,g,h,i,j,k\r\n" +
+            "2,a,b,c,P1,d,7,e,f,g,h,i,j,P1k\r\n" +
             "3,a,b,c,P10,d,7,e,f,g,h,i,j,k\r\n" +
             "4,a,b,c,P2,d,12,e,f,g,h,i,j,k\r\n" +
             "5,a,b,c,P2,d,12,e,f,g,h,i,j,k\r\n" +
+            "6,a,b,c,,d,7,e,f,g,h,i,j,k\r\n" +
+            "7,a,b,c,,d,7,e,f,g,h,i,j,k\r\n" +
+            "ref,P1,x\r\n" +
             "K9,OLD\nmore\r\n";
         string input = Write("A.lpc", original);
-        Raise("OnDragDrop", Write("flags.txt", "K9,OLD,NEW\r\n"));
+        // A blank line, a short line and a line of empty fields in the flag file are passed over.
+        Raise("OnDragDrop", Write("flags.txt", "K9,OLD,NEW\r\n\r\nK9\r\n,,\r\n"));
         Raise("OnDragDrop", input);
 
         Assert.Contains(Shown(input), Generate());
@@ -157,10 +161,13 @@ public class LPCFileCorrectionFormTests : IDisposable
         Assert.Equal(
             "12,a,b,c,d,e,f,F,g,h" + NL +
             "1,a,b,c,P1_LA#1,d,7,e,f,g,h,i,j,k" + NL +
-            "2,a,b,c,P1_LA#2,d,7,e,f,g,h,i,j,k" + NL +
+            "2,a,b,c,P1_LA#2,d,7,e,f,g,h,i,j,P1k" + NL +
             "3,a,b,c,P10,d,7,e,f,g,h,i,j,k" + NL +
             "4,a,b,c,P2,d,12,e,f,g,h,i,j,k" + NL +
             "5,a,b,c,P2,d,12,e,f,g,h,i,j,k" + NL +
+            "6,a,b,c,,d,7,e,f,g,h,i,j,k" + NL +
+            "7,a,b,c,,d,7,e,f,g,h,i,j,k" + NL +
+            "ref,P1,x" + NL +
             "K9,NEW more" + NL,
             File.ReadAllText(input));
         Assert.Equal(original, File.ReadAllText(Path.Combine(dir, "A_ORG.lpc")));
@@ -178,7 +185,7 @@ public class LPCFileCorrectionFormTests : IDisposable
     }
 
     [Fact]
-    public void GenerateKeepsAnUpperCaseInputAsOrg()
+    public void GenerateKeepsTheInputsNameAndItsOriginalAsOrg()
     {
         string original = "1,a,b,c,P1,d,5,e,f,g,h,i,j,k\nx\r\n";
         string input = Write("B.LPC", original);
@@ -188,6 +195,14 @@ public class LPCFileCorrectionFormTests : IDisposable
         Assert.Equal(original, File.ReadAllText(Path.Combine(dir, "B_ORG.lpc")));
         Assert.Equal("1,a,b,c,P1,d,5,e,f,g,h,i,j,k x" + NL, File.ReadAllText(Path.Combine(dir, "B.lpc")));
         Assert.False(File.Exists(Path.Combine(dir, "B_Updated.lpc")));
+
+        // Only the "_Updated" that the output name ends with is dropped; C.lpc beside it stays.
+        string other = Write("C.lpc", "keep");
+        input = Write("C_Updated.lpc", original);
+        Raise("OnDragDrop", input);
+        Assert.Contains(Shown(input), Generate());
+        Assert.Equal(original, File.ReadAllText(Path.Combine(dir, "C_Updated_ORG.lpc")));
+        Assert.Equal("keep", File.ReadAllText(other));
     }
 
     [Fact]
