@@ -45,7 +45,6 @@ namespace LPCFileCorrectionUtility
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 txtLpcInputFilePath.Text = openFileDialog.FileName;
-                string mpath = txtLpcInputFilePath.Text;
                 setOutputFileName(txtLpcInputFilePath.Text);
                 txtOutputFileName.Enabled = true;
             }
@@ -241,8 +240,6 @@ namespace LPCFileCorrectionUtility
             List<String> txtLstFCM = new List<String>();
             for (int i = 0; i < lines.Length; i++)
             {
-                String orginalLinText = lines[i];
-
                 string[] cols = lines[i].Split(',');
                 if (cols.Length == 10)
                 {
@@ -264,8 +261,7 @@ namespace LPCFileCorrectionUtility
 
                 for (int p = 0; p < linesParameter.Length; p++)
                 {
-                    String linetxt = linesParameter[p];
-                    String[] cols = linetxt.Split(',');
+                    String[] cols = linesParameter[p].Split(',');
 
                     // A row with an empty name has no parameter to rename.
                     if (noOfColumns == cols.Length && cols[4].Length != 0)
@@ -280,7 +276,6 @@ namespace LPCFileCorrectionUtility
                         String[] lines2 = File.ReadAllLines(txtInputFileName);
                         for (int l = 0; l < lines2.Length; l++)
                         {
-                            String orginalLine2 = lines2[l];
                             String[] cols1 = lines2[l].Split(',');
 
 
@@ -296,7 +291,6 @@ namespace LPCFileCorrectionUtility
                                     {
 
 
-                                        String orginalLine3 = linesReference[j];
                                         String[] cols3 = linesReference[j].Split(',');
 
                                         if (noOfColumns == cols3.Length && linesReference[j].Contains(parameterName))
@@ -311,9 +305,7 @@ namespace LPCFileCorrectionUtility
                                                 // 12 becomes P1_LA#12; another field such as P1k is kept.
                                                 // After this the line no longer holds ",P1,", so it
                                                 // is not given a second suffix.
-                                                string modifiedString = linesReference[j].Replace(parameterName, String.Concat(",", cols[4], "_LA#", prgmCode, ","));
-
-                                                linesReference[j] = modifiedString;
+                                                linesReference[j] = linesReference[j].Replace(parameterName, String.Concat(",", cols[4], "_LA#", prgmCode, ","));
                                                 IsParameterNameCorrection = true;
 
                                             }
