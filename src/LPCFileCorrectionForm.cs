@@ -21,9 +21,9 @@ namespace LPCFileCorrectionUtility
         private Button btnOutputFolder;
         private Label lblNoteVal;
         private Label lblNote;
-        private Label label1;
+        private Label lblFlagFile;
         private TextBox txtLpcInputFlagFilePath;
-        private Button button1;
+        private Button btnBrowseFlagFile;
 
         public LPCFileCorrectionForm()
         {
@@ -516,9 +516,9 @@ namespace LPCFileCorrectionUtility
             this.btnOutputFolder = new System.Windows.Forms.Button();
             this.lblNoteVal = new System.Windows.Forms.Label();
             this.lblNote = new System.Windows.Forms.Label();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblFlagFile = new System.Windows.Forms.Label();
             this.txtLpcInputFlagFilePath = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnBrowseFlagFile = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnBrowse
@@ -625,14 +625,14 @@ namespace LPCFileCorrectionUtility
             this.lblNote.TabIndex = 8;
             this.lblNote.Text = "NOTE: ";
             // 
-            // label1
+            // lblFlagFile
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 56);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(117, 13);
-            this.label1.TabIndex = 9;
-            this.label1.Text = "Browse Flag(Text) File :";
+            this.lblFlagFile.AutoSize = true;
+            this.lblFlagFile.Location = new System.Drawing.Point(12, 56);
+            this.lblFlagFile.Name = "lblFlagFile";
+            this.lblFlagFile.Size = new System.Drawing.Size(117, 13);
+            this.lblFlagFile.TabIndex = 9;
+            this.lblFlagFile.Text = "Browse Flag(Text) File :";
             // 
             // txtLpcInputFlagFilePath
             // 
@@ -642,15 +642,15 @@ namespace LPCFileCorrectionUtility
             this.txtLpcInputFlagFilePath.Size = new System.Drawing.Size(580, 20);
             this.txtLpcInputFlagFilePath.TabIndex = 10;
             // 
-            // button1
+            // btnBrowseFlagFile
             // 
-            this.button1.Location = new System.Drawing.Point(724, 51);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(108, 23);
-            this.button1.TabIndex = 11;
-            this.button1.Text = "&Browse";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.BrowseFlagFile_Click);
+            this.btnBrowseFlagFile.Location = new System.Drawing.Point(724, 51);
+            this.btnBrowseFlagFile.Name = "btnBrowseFlagFile";
+            this.btnBrowseFlagFile.Size = new System.Drawing.Size(108, 23);
+            this.btnBrowseFlagFile.TabIndex = 11;
+            this.btnBrowseFlagFile.Text = "&Browse";
+            this.btnBrowseFlagFile.UseVisualStyleBackColor = true;
+            this.btnBrowseFlagFile.Click += new System.EventHandler(this.BrowseFlagFile_Click);
             // 
             // LPCFileCorrectionForm
             // 
@@ -658,9 +658,9 @@ namespace LPCFileCorrectionUtility
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(833, 203);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnBrowseFlagFile);
             this.Controls.Add(this.txtLpcInputFlagFilePath);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.lblFlagFile);
             this.Controls.Add(this.lblNote);
             this.Controls.Add(this.lblNoteVal);
             this.Controls.Add(this.btnOutputFolder);

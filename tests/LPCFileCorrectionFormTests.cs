@@ -112,7 +112,7 @@ public class LPCFileCorrectionFormTests : IDisposable
     public void BrowseChoosesTheFlagFile()
     {
         string flag = Write("flags.txt", "k,a,b");
-        Answer(() => Field<Button>("button1").PerformClick(), d => Choose(d, flag));
+        Answer(() => Field<Button>("btnBrowseFlagFile").PerformClick(), d => Choose(d, flag));
         Assert.Equal(flag, Box("txtLpcInputFlagFilePath"));
     }
 
